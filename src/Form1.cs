@@ -1109,6 +1109,7 @@ namespace 四角号码查询器
 			// digits; a non-matching entry just lists nothing.
 			if(tmpnum == 4)
 			{
+				this.输出.Text = null;
 				ts11 = new StreamReader("mb.txt",Encoding.Default);
 				do
 				{
@@ -1120,9 +1121,8 @@ namespace 四角号码查询器
 						if(tmp11.EndsWith(this.输入.Text))
 						{
 							tmp11 = tmp11.Substring(0,1);
-							// Appends rather than replaces. Because the output is cleared only
-							// when the input text changes, running the same code twice lists the
-							// matches twice.
+							// Appends to the output, which is emptied above before each listing,
+							// so running the same code twice lists the matches once.
 							this.输出.Text += tmp11 + " ";
 						}
 					}
