@@ -529,12 +529,11 @@ namespace 四角号码查询器
 		}
 
 		/// <summary>
-		/// Key value 13 is Enter. This repeats the button's dispatch so Enter gives the same lookup
-		/// without clicking.
+		/// This repeats the button's dispatch so Enter gives the same lookup without clicking.
 		/// </summary>
 		private void enter(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyValue == 13)
+			if(e.KeyCode == Keys.Enter)
 			{
 				if(radioButton1.Checked)
 					go1(sender,e);
