@@ -1103,10 +1103,9 @@ namespace 四角号码查询器
 		{
 			StreamReader ts11;
 			string tmp11;
-			int tmpnum = this.输入.TextLength;
 			// Only exactly four typed characters are accepted. Their content is not checked to be
 			// digits; a non-matching entry just lists nothing.
-			if(tmpnum == 4)
+			if(this.输入.TextLength == 4)
 			{
 				this.输出.Text = null;
 				ts11 = new StreamReader("mb.txt",Encoding.Default);
